@@ -18,7 +18,7 @@ namespace CleanStacks
                 // "hotkey" qualifies.
                 if (!t.name.ToLowerInvariant().Contains("hotkey")) continue;
 
-                foreach (var component in t.GetComponentsInChildren<Component>(true))
+                foreach (var component in t.GetComponentsInChildren<TMPro.TMP_Text>(true))
                 {
                     StackCountText.HideMaximum(component);
                 }

@@ -22,7 +22,7 @@ namespace CleanStacks
         private void OnDestroy()
         {
             // Removes only the patches registered under this plugin's id.
-            harmony?.UnpatchSelf();
+            harmony?.UnpatchAll(PluginGUID);
         }
     }
 
